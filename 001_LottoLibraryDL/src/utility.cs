@@ -4,7 +4,6 @@ using System.Linq;
 
 using LottoLibraryDL;
 using System.Data.SqlClient;
-using SqlServerMSUtility;
 
 namespace LottoLibraryDL
 {
