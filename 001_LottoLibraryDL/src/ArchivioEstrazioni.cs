@@ -231,9 +231,8 @@ namespace LottoLibraryDL
                         estrazioneData.Data = dataEstrazioneRegionalBase;
                         estrazioneData.Idx = indiceEstrazione;
                         estrazioniTemp.Add(indiceEstrazione, estrazioneData);
-                        // mustTriggerDelegate is never set to true, so the progress callback below
-                        // never fires while loading this format.
-                        mustTriggerDelegate = false;
+                        // Only the first line of a draw can fire the progress callback below.
+                        mustTriggerDelegate = true;
                         indiceEstrazione++;
                         dtScorsa = dataEstrazioneRegionalBase;
                     }
@@ -264,14 +263,13 @@ namespace LottoLibraryDL
 
             // ordino la lista di estrazioni appena acquisita in baso alla data
             List<KeyValuePair<int, EstrazioneData>> listTemp = estrazioniTemp.ToList();
-            // Sorting only puts the pairs in date order; each keeps its original key while Idx is
-            // renumbered, so a file not already in date order leaves keys and Idx out of step.
+            // After sorting, each draw is keyed by its new Idx, so keys follow the date order.
             listTemp.Sort((pair1, pair2) => pair1.Value.Data.CompareTo(pair2.Value.Data));
             _estrazioni.Clear();
             for (int idx = 0; idx < listTemp.Count; idx++)
             {
                 listTemp[idx].Value.Idx = idx;
-                _estrazioni.Add(listTemp[idx].Key, listTemp[idx].Value);
+                _estrazioni.Add(idx, listTemp[idx].Value);
             }
 
             // "00" never equals a real month, so the first draw always starts a new month with
@@ -385,7 +383,7 @@ namespace LottoLibraryDL
             for (int idx = 0; idx < listTemp.Count; idx++)
             {
                 listTemp[idx].Value.Idx = idx;
-                _estrazioni.Add(listTemp[idx].Key, listTemp[idx].Value);
+                _estrazioni.Add(idx, listTemp[idx].Value);
             }
             //
             // Calcola gli indici nel mese

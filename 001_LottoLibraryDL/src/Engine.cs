@@ -77,14 +77,13 @@ namespace LottoLibraryDL {
         }
 
         /// <summary>
-        /// For every number 1..89 on wheel index 0, computes frequency, current and maximum delay,
-        /// and the mean and variance of the distances between appearances. Number 90 is never
-        /// examined.
+        /// For every number 1..90 on wheel index 0, computes frequency, current and maximum delay,
+        /// and the mean and variance of the distances between appearances.
         /// </summary>
         public void EsaminaUsciteEstratti(int startIdxEstr, int endIdxEstr, Callback callback) {
             _usciteEstratti.Clear();
-            for (int estratto1 = 1; estratto1 < 90; estratto1++) {
-                callback("", estratto1 * 100 / 89);
+            for (int estratto1 = 1; estratto1 <= 90; estratto1++) {
+                callback("", estratto1 * 100 / 90);
                 // Starting from startIdxEstr makes the first appearance's distance equal to its
                 // offset from the start of the range.
                 int estrazioneInCorso = startIdxEstr;

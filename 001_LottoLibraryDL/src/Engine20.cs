@@ -396,7 +396,8 @@ namespace LottoLibraryDL
         /// <summary>
         /// Clears both result maps and creates empty extracted-number stats per wheel plus the
         /// combined entry; ruoteCalcolo and the filter lists must not be null here, since no
-        /// defaults are applied. The loop only looks up entries and changes no counters.
+        /// defaults are applied. The loop counts the histograms of each wheel and of the combined
+        /// entry.
         /// </summary>
         public void CalcolaStatisticheNumeriche(int startIdxEstr,
                                        int endIdxEstr,
@@ -437,11 +438,17 @@ namespace LottoLibraryDL
                             {
                                 StatEstrR = null;
                                 this.Statistica._datiEstratti.TryGetValue(ruota.Indice, out StatEstrR);
+                                StatEstrR.ctaMassima[esR.Numeri.GetCtaMax()]++;
+                                StatEstrR.pari[esR.Numeri.GetQtaPari()]++;
+                                StatEstrR.dispari[esR.Numeri.GetQtaDispari()]++;
+
+                                StatisticaEstrattiRuota StatEstrR_ruotaTutte = null;
+                                this.Statistica._datiEstratti.TryGetValue(Consts.INDICE_RUOTA_TUTTE, out StatEstrR_ruotaTutte);
+                                StatEstrR_ruotaTutte.ctaMassima[esR.Numeri.GetCtaMax()]++;
+                                StatEstrR_ruotaTutte.pari[esR.Numeri.GetQtaPari()]++;
+                                StatEstrR_ruotaTutte.dispari[esR.Numeri.GetQtaDispari()]++;
                             }
                         }
-
-                        StatisticaEstrattiRuota StatEstrR_ruotaTutte = null;
-                        this.Statistica._datiEstratti.TryGetValue(Consts.INDICE_RUOTA_TUTTE, out StatEstrR_ruotaTutte);
                     }
                 }
             }

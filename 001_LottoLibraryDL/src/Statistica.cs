@@ -85,9 +85,9 @@ namespace LottoLibraryDL
         /// </summary>
         public decimal PercentualeSuccesso
         {
-            // Integer division that counts only months covered by a cinquina: 3 of 12 months gives
-            // 25. MesiEsaminati must be nonzero or the division throws.
-            get { return ((MesiCopertiCinquina * 100) / MesiEsaminati); }
+            // Integer division over the months with any win: 3 of 12 months gives 25.
+            // MesiEsaminati must be nonzero or the division throws.
+            get { return ((MesiCoperti * 100) / MesiEsaminati); }
         }
 
         /// <summary>

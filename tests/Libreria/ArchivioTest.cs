@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using LottoLibraryDL;
@@ -39,6 +40,41 @@ namespace Tests.Libreria
             Assert.Equal(new[] { 1, 2, 3, 1, 2, 3 }, archivio.Estrazioni.Values.Select(e => e.IndiceNelMese));
             // l'ultima di gennaio è segnata, l'ultima dell'archivio no
             Assert.Equal(new[] { false, false, true, false, false, false }, archivio.Estrazioni.Values.Select(e => e.UltimaDelMese));
+        }
+
+        [Fact]
+        public void UnFileFuoriOrdineSiCaricaInOrdineDiData()
+        {
+            string disordinato = Aiuto.Dati("archivio_disordinato.txt");
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "3" }.Concat(File.ReadAllLines(disordinato)));
+            ArchivioEstrazioni senzaIntestazione = new ArchivioEstrazioni(disordinato, false);
+            senzaIntestazione.CaricaArchivio(null);
+            ArchivioEstrazioni conIntestazione = new ArchivioEstrazioni(file, false);
+            conIntestazione.CaricaArchivioNuovo(null);
+
+            foreach (ArchivioEstrazioni archivio in new[] { senzaIntestazione, conIntestazione })
+            {
+                Assert.Equal(new[] { 0, 1, 2 }, Enumerable.Range(0, 3).Select(i => archivio.Estrazione(i).Idx));
+                Assert.Equal(new[] { 2, 5, 7 }, Enumerable.Range(0, 3).Select(i => archivio.Estrazione(i).Data.Day));
+                Assert.Equal("2-4-6-8-10", archivio.GetEstrazioneDelSullaRuotaDi(0, 0).Numeri.Key);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void IlCaricamentoSegnalaLAvanzamento()
+        {
+            string file = Path.GetTempFileName();
+            DateTime inizio = new DateTime(2020, 1, 4);
+            File.WriteAllLines(file, Enumerable.Range(0, 120).Select(i => inizio.AddDays(7 * i).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "\tBA\t1\t2\t3\t4\t5"));
+            List<string> messaggi = new List<string>();
+
+            new ArchivioEstrazioni(file, false).CaricaArchivio((messaggio, percentuale) => messaggi.Add(messaggio));
+
+            // la centesima riga apre una nuova estrazione
+            Assert.EndsWith("ruota Bari", Assert.Single(messaggi));
+            File.Delete(file);
         }
 
         [Fact]

@@ -58,6 +58,19 @@ namespace Tests.Libreria
         }
 
         [Fact]
+        public void CalcolaStatisticheNumericheContaGliIstogrammi()
+        {
+            _engine.CalcolaStatisticheNumeriche(0, 5, new List<Ruota> { Bari, Cagliari }, TuttiGliIndici, TuttiIGiorni);
+
+            StatisticaEstrattiRuota bari = _engine.Statistica.LeggiStatisticaEstrattiRuota(Bari);
+            Assert.Equal(new[] { 0, 2, 1, 2, 0, 1 }, bari.ctaMassima);
+            Assert.Equal(new[] { 1, 0, 1, 2, 2, 0 }, bari.pari);
+            Assert.Equal(new[] { 0, 2, 2, 1, 0, 1 }, bari.dispari);
+            // tutte le ruote sommano le estrazioni di ogni ruota
+            Assert.Equal(new[] { 0, 4, 1, 3, 0, 4 }, _engine.Statistica.LeggiStatisticaEstrattiRuota(new Ruota(Consts.INDICE_RUOTA_TUTTE)).ctaMassima);
+        }
+
+        [Fact]
         public void CalcolaUsciteConLePosizioni()
         {
             List<Sortita> uscite = _engine.CalcolaUscite(0, 5, new List<Ruota> { Bari, Cagliari }, TuttiGliIndici, TuttiIGiorni, new Numeri(new List<int> { 2, 1 }));

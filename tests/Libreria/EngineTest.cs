@@ -29,6 +29,10 @@ namespace Tests.Libreria
             Assert.Equal(100, avanzamento.Last());
             Assert.Equal(new[] { "1", "2" }, _engine.NumeriOrdinatiPerFrequenza(2).Select(p => p.Key));
             Assert.Equal(new[] { "1" }, _engine.NumeriOrdinatiPerRitardoMassimo(1).Select(p => p.Key));
+            // anche il 90 è analizzato e classificato
+            Assert.Equal(90, _engine.UsciteEstratti.Count);
+            Assert.Equal(2, _engine.UsciteEstratti["90"].Frequenza);
+            Assert.Contains("90", _engine.NumeriOrdinatiPerFrequenza(4).Select(p => p.Key));
         }
 
         [Fact]

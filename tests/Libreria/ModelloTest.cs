@@ -69,6 +69,17 @@ namespace Tests.Libreria
         }
 
         [Fact]
+        public void PercentualeDiSuccessoSuiMesiConVincite()
+        {
+            Statistica statistica = new Statistica();
+            statistica.MesiCoperti = 6;
+            statistica.MesiCopertiCinquina = 1;
+            statistica.MesiEsaminati = 12;
+
+            Assert.Equal(50, statistica.PercentualeSuccesso);
+        }
+
+        [Fact]
         public void CopiaDellaTerzina()
         {
             Terzina terzina = new Terzina();
