@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Reflection;
 using MSUtilities;
-using LottoLibrary2;
+using LottoLibraryDL;
 using System.Diagnostics;
 
 namespace LottoPedia
@@ -39,7 +39,7 @@ namespace LottoPedia
         {
             // preparazione archivio
             Statiche.archivioFileName = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\LottoPedia\\archivio_lotto.txt";
-            Statiche.archivio = new ArchivioEstrazioni(Statiche.archivioFileName);
+            Statiche.archivio = new ArchivioEstrazioni(Statiche.archivioFileName, false);
 
 
             // preparazione file xml di configurazione
@@ -48,11 +48,11 @@ namespace LottoPedia
 
 
             // carica una prima scansione di archivio all'avvio del programma
-            Statiche.archivio.Carica(null);
+            Statiche.archivio.CaricaArchivio(null);
 
 
             // inizializza il lottoEngine
-            Statiche.lottoEngine = new LottoEngine(Statiche.archivio);
+            Statiche.lottoEngine = new Engine(Statiche.archivio);
 
             // carica l'id della cpu
             Statiche.idCPU = LottoCore.Core.GetCPUNumber();

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using LottoLibrary2;
+using LottoLibraryDL;
 
 namespace LottoPedia
 {
@@ -11,14 +11,14 @@ namespace LottoPedia
     public  class DatoPerCombinazione
     {
         public Numeri combinazione;
-        public Dictionary<TipoRuota, StatisticaNumeroRuota> statisticaRuote = new Dictionary<TipoRuota, StatisticaNumeroRuota>();
+        public Dictionary<Ruota, StatisticaNumeroRuota> statisticaRuote = new Dictionary<Ruota, StatisticaNumeroRuota>();
     }
     /// <summary>
     /// Raw values to display, grouped by wheel. Each wheel holds its own ordered list of rows.
     /// </summary>
     public class DatiDaVisualizzare
     {
-        public Dictionary<TipoRuota, List<DatoDaVisualizzare>> datiRuote = new Dictionary<TipoRuota, List<DatoDaVisualizzare>>();
+        public Dictionary<Ruota, List<DatoDaVisualizzare>> datiRuote = new Dictionary<Ruota, List<DatoDaVisualizzare>>();
 
     }
     /// <summary>
@@ -45,7 +45,7 @@ namespace LottoPedia
         // è il campo che regola quali ruote vengono visualizzate
         // ad esempio voglio calcolare la statistica per le ruote TutteLeRuote
         // ma voglio visualizzare il dettaglio solo della ruota di Roma
-        public List<TipoRuota> ruoteDisplay = new List<TipoRuota>();
+        public List<Ruota> ruoteDisplay = new List<Ruota>();
 
         // questo campo contiene i dati da visualizzare in formato grezzo
         // cioè non sono il testo o altro ma un insieme di valori numerici
@@ -56,7 +56,7 @@ namespace LottoPedia
         public Boolean ricerca90 = true;
 
         // è il convertitore dei filtri in statistiche
-        public EngineStatistiche engine = new EngineStatistiche(Statiche.archivio);
+        public Engine20 engine = new Engine20(Statiche.archivio);
 
         public EsameStatistico()
         {
@@ -104,11 +104,11 @@ namespace LottoPedia
                     statConf.combinazioni.Add(new Numeri(i.ToString()));
                     // n collects the whole 90-number field the triples are built from. Over 90
                     // numbers there are 90·89·88/6 = 117,480 triples.
-                    n.Valori.Add(i);
+                    n.Elementi.Add(i);
                 }
 
                 // generiamo le combinazioni del campo di gioco
-                List<Numeri> nuoveComb = LottoLibrary2.Utility.OttieniCombinazioni(n, new List<TipoCombinazione> { TipoCombinazione.Terno });
+                List<Numeri> nuoveComb = utility.GetCombinazioniInt(n, 3, null);
 
                 // aggiungiamo le combinazioni alla lista principale
                 foreach (Numeri c in nuoveComb)
@@ -120,7 +120,9 @@ namespace LottoPedia
             else // in questo caso ricerca90 non è abilitato e si usano i numeri selezionati dall'utente
             {
                 // le combinazioni partono dal campo numeriSelezionati
-                statConf.combinazioni = LottoLibrary2.Utility.OttieniCombinazioni(statConf.numeriSelezionati, new List<TipoCombinazione> { TipoCombinazione.Ambo, TipoCombinazione.Terno, TipoCombinazione.Quaterna});
+                // i valori di TipoSortita sono uno meno della quantità di numeri
+                foreach (Consts.TipoSortita tipo in new List<Consts.TipoSortita> { Consts.TipoSortita.Ambo, Consts.TipoSortita.Terno, Consts.TipoSortita.Quaterna })
+                    statConf.combinazioni.AddRange(utility.GetCombinazioniInt(statConf.numeriSelezionati, (int)tipo + 1, null));
             }
         }
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using LottoLibrary2;
+using LottoLibraryDL;
 
 namespace LottoPedia
 {
@@ -22,7 +22,7 @@ namespace LottoPedia
 
         // è l'engine che useremo il gestire gli algoritmi matematici del gioco del lotto
         // confronti, stasitiche, filtri...
-        public static LottoEngine lottoEngine;
+        public static Engine lottoEngine;
 
         // utilizzato per il controllo della versione
         public static Boolean nuovaVersioneDisponibile;

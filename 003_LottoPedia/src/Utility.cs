@@ -6,7 +6,7 @@ using System.Globalization;
 
 using Utility.HtmlConv;
 using MSUtilities;
-using LottoLibrary2;
+using LottoLibraryDL;
 
 
 namespace LottoPedia
@@ -114,7 +114,7 @@ namespace LottoPedia
         {
             // Every wheel starts checked. Existing items are not cleared, so a second call lists
             // each wheel twice.
-            foreach (TipoRuota r in LottoLibrary2.Utility.PrendiRuoteVisibili())
+            foreach (Ruota r in Consts.DictRuote)
                 clBox.Items.Add(r, true);
         }
 
@@ -205,7 +205,7 @@ namespace LottoPedia
         public static string GetRuote(CheckedListBox listaRuote)
         {
             string ruoteSelezionate = "";
-            foreach (TipoRuota r in listaRuote.CheckedItems)
+            foreach (Ruota r in listaRuote.CheckedItems)
                 ruoteSelezionate += r.ToString() + "; ";
             return ruoteSelezionate;
         }
