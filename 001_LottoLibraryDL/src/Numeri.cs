@@ -21,7 +21,6 @@ namespace LottoLibraryDL
         public List<int> Elementi
         {
             get { return _elementi; }
-            set { _elementi = value; }
         }
 
         /// <summary>

@@ -16,7 +16,6 @@ namespace LottoLibraryDL
         public int Indice
         {
             get { return _indice; }
-            set { _indice = value; }
         }
 
         public string Descrizione

@@ -111,7 +111,6 @@ namespace LottoLibraryDL
         public List<int> Posizioni
         {
             get { return _posizioni; }
-            set { _posizioni = value; }
         }
 
         #endregion properties
@@ -134,8 +133,8 @@ namespace LottoLibraryDL
         public Sortita Clone()
         {
             Sortita sortita = (Sortita)this.MemberwiseClone();
-            sortita.Numeri = new Numeri(_numeri.Elementi);
-            sortita.Posizioni = new List<int>(_posizioni);
+            sortita._numeri = new Numeri(_numeri.Elementi);
+            sortita._posizioni = new List<int>(_posizioni);
             return sortita;
         }
 

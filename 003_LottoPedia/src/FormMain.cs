@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 using MSUtilities;
@@ -32,13 +33,13 @@ namespace LottoPedia
         {
             Label labelStato = new Label();
             labelStato.AutoSize = true;
-            labelStato.Location = new System.Drawing.Point(10, y + 5);
+            labelStato.Location = new Point(10, y + 5);
             labelStato.Name = "labelStato_" + modulo.ToString();
             MostraStato(labelStato, modulo);
 
             Button buttonAttiva = new Button();
-            buttonAttiva.Location = new System.Drawing.Point(490, y);
-            buttonAttiva.Size = new System.Drawing.Size(75, 23);
+            buttonAttiva.Location = new Point(490, y);
+            buttonAttiva.Size = new Size(75, 23);
             buttonAttiva.Name = "buttonAttiva_" + modulo.ToString();
             buttonAttiva.Text = "Attiva...";
             buttonAttiva.Click += delegate
