@@ -318,7 +318,17 @@ namespace LottoLibraryDL
             riga = file.ReadLine();
             // Convert.ToInt16 overflows above 32767 records, and a header of 0 makes the
             // percentage division below throw on every line, so every line is skipped.
-            int numRecord = Convert.ToInt16(riga);
+            // A header that is not a number closes the file before the exception goes on.
+            int numRecord;
+            try
+            {
+                numRecord = Convert.ToInt16(riga);
+            }
+            catch
+            {
+                file.Close();
+                throw;
+            }
             //
             DateTime dtScorsa = DateTime.MinValue;
             while ((riga = file.ReadLine()) != null)

@@ -765,7 +765,7 @@ namespace LottoLibraryDL
             segno = new SegnoZodiacale();
             segno.Indice = 4;
             segno.Nome = "Leone";
-            segno.Dal = new DateTime(2000, 7, 22);
+            segno.Dal = new DateTime(2000, 7, 23);
             segno.Al = new DateTime(2000, 8, 23);
             _segni.Add(segno.Indice, segno);
 
