@@ -95,7 +95,7 @@ namespace LottoPedia
                 Statiche.nuovaVersioneDisponibile = true;
                 // The dots of the available version become underscores here, e.g. "1.1.0" gives
                 // "1_1_0".
-                Statiche.urlHistoryNuovaVersione = "http://www.prilaro.example/Lottopedia/Updates/History.aspx?ver=" + Statiche.versioneDisponibile.Replace('.', '_') + ".aspx";
+                Statiche.urlHistoryNuovaVersione = "http://www.prilaro.example/Lottopedia/Updates/History.aspx?ver=" + Statiche.versioneDisponibile.Replace('.', '_');
             }
 
 

@@ -25,7 +25,7 @@ namespace Tests.Programma
             Assert.Equal("1.0.0", Statiche.versioneInstallata);
             Assert.Equal("1.1.0", Statiche.versioneDisponibile);
             Assert.True(Statiche.nuovaVersioneDisponibile);
-            Assert.EndsWith("ver=1_1_0.aspx", Statiche.urlHistoryNuovaVersione);
+            Assert.EndsWith("?ver=1_1_0", Statiche.urlHistoryNuovaVersione);
             Assert.Equal("", Statiche.urlPromozione);
 
             PreparaApp();
