@@ -282,9 +282,9 @@ namespace LottoLibraryDL {
             Frequenze.Clear();
             for (int r = 0; r < Consts.MAX_RUOTE; r++)
             {
-                Dictionary<int, int> ritard = new Dictionary<int, int>();
-                for (int n = 1; n <= Consts.MAX_NUMERI; n++) ritard.Add(n, 0);
-                Frequenze.Add(ritard);
+                Dictionary<int, int> frequ = new Dictionary<int, int>();
+                for (int n = 1; n <= Consts.MAX_NUMERI; n++) frequ.Add(n, 0);
+                Frequenze.Add(frequ);
             }
             for (int idxEstr = startIdxEstr; idxEstr <= endIdxEstr; idxEstr++)
             {

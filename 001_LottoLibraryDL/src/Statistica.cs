@@ -43,7 +43,7 @@ namespace LottoLibraryDL
             get { return _mesiCopertiCinquina; }
             set { _mesiCopertiCinquina = value; }
         }
-        public int MesiCopertQuaterna
+        public int MesiCopertiQuaterna
         {
             get { return _mesiCopertiQuaterna; }
             set { _mesiCopertiQuaterna = value; }
@@ -114,7 +114,7 @@ namespace LottoLibraryDL
             Statistica statistica = new Statistica();
             statistica.Chiave = this._chiave;
             statistica.MesiCopertiCinquina = this._mesiCopertiCinquina;
-            statistica.MesiCopertQuaterna = this._mesiCopertiQuaterna;
+            statistica.MesiCopertiQuaterna = this._mesiCopertiQuaterna;
             statistica.MesiCopertiTerno = this._mesiCopertiTerno;
             statistica.MesiCopertiAmbo = this._mesiCopertiAmbo;
             statistica.MesiCopertiAmbata = this._mesiCopertiAmbata;

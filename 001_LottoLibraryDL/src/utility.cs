@@ -12,34 +12,34 @@ namespace LottoLibraryDL
         /// <summary>
         /// Chooses the generator by group size. Any size outside 1 to 5 returns an empty list.
         /// </summary>
-        public static List<Numeri> GetCombinazioniInt(Numeri numeri, int combinazioni, FiltroSistema fitro)
+        public static List<Numeri> GetCombinazioniInt(Numeri numeri, int combinazioni, FiltroSistema filtro)
         {
             List<Numeri> combinazioniNum = new List<Numeri>();
             switch (combinazioni)
             {
                 case 1:
                     {
-                        combinazioniNum = GetCombinazioniInt_1(numeri, fitro);
+                        combinazioniNum = GetCombinazioniInt_1(numeri, filtro);
                         break;
                     }
                 case 2:
                     {
-                        combinazioniNum = GetCombinazioniInt_2(numeri, fitro);
+                        combinazioniNum = GetCombinazioniInt_2(numeri, filtro);
                         break;
                     }
                 case 3:
                     {
-                        combinazioniNum = GetCombinazioniInt_3(numeri, fitro);
+                        combinazioniNum = GetCombinazioniInt_3(numeri, filtro);
                         break;
                     }
                 case 4:
                     {
-                        combinazioniNum = GetCombinazioniInt_4(numeri, fitro);
+                        combinazioniNum = GetCombinazioniInt_4(numeri, filtro);
                         break;
                     }
                 case 5:
                     {
-                        combinazioniNum = GetCombinazioniInt_5(numeri, fitro);
+                        combinazioniNum = GetCombinazioniInt_5(numeri, filtro);
                         break;
                     }
             }
@@ -273,47 +273,47 @@ namespace LottoLibraryDL
         {
             // Only the first two elements are read, so the ambo must hold at least two numbers.
             List<Numeri> ambetti = new List<Numeri>();
-            int qtaNum1 = ambo.Elementi[0];
-            int qtaNum2 = ambo.Elementi[1];
-            Numeri ambettti = new Numeri();
+            int numero1 = ambo.Elementi[0];
+            int numero2 = ambo.Elementi[1];
+            Numeri ambetto;
 
             //ambi dal primo numero dell'ambo, differenti con i precedenti da quantità 1
-            if (qtaNum1 > 1)
+            if (numero1 > 1)
             {
-                ambettti = new Numeri();
-                ambettti.Elementi.Add(qtaNum1 - 1);
+                ambetto = new Numeri();
+                ambetto.Elementi.Add(numero1 - 1);
                 // If the shifted number equals the other number of the ambo, the pair would
                 // collapse to one value. For example, 10,11 shifted up gives 11,11, so the Count
                 // check drops it.
-                if (!ambettti.Elementi.Contains(qtaNum2)) ambettti.Elementi.Add(qtaNum2);
-                if (ambettti.Elementi.Count == 2) ambetti.Add(ambettti);
+                if (!ambetto.Elementi.Contains(numero2)) ambetto.Elementi.Add(numero2);
+                if (ambetto.Elementi.Count == 2) ambetti.Add(ambetto);
             }
 
             //ambi dal primo numero dell'ambo, differenti con i successivi da quantità 1
-            if (qtaNum1 < 90)
+            if (numero1 < 90)
             {
-                ambettti = new Numeri();
-                ambettti.Elementi.Add(qtaNum1 + 1);
-                if (!ambettti.Elementi.Contains(qtaNum2)) ambettti.Elementi.Add(qtaNum2);
-                if (ambettti.Elementi.Count == 2) ambetti.Add(ambettti);
+                ambetto = new Numeri();
+                ambetto.Elementi.Add(numero1 + 1);
+                if (!ambetto.Elementi.Contains(numero2)) ambetto.Elementi.Add(numero2);
+                if (ambetto.Elementi.Count == 2) ambetti.Add(ambetto);
             }
 
             //ambi dal secondo numero dell'ambo, differenti con i precedenti da quantità 1
-            if (qtaNum2 > 1)
+            if (numero2 > 1)
             {
-                ambettti = new Numeri();
-                ambettti.Elementi.Add(qtaNum2 - 1);
-                if (!ambettti.Elementi.Contains(qtaNum1)) ambettti.Elementi.Add(qtaNum1);
-                if (ambettti.Elementi.Count == 2) ambetti.Add(ambettti);
+                ambetto = new Numeri();
+                ambetto.Elementi.Add(numero2 - 1);
+                if (!ambetto.Elementi.Contains(numero1)) ambetto.Elementi.Add(numero1);
+                if (ambetto.Elementi.Count == 2) ambetti.Add(ambetto);
             }
 
             //ambi dal secondo numero dell'ambo, differenti con i successivi da quantità 1
-            if (qtaNum2 < 90)
+            if (numero2 < 90)
             {
-                ambettti = new Numeri();
-                ambettti.Elementi.Add(qtaNum2 + 1);
-                if (!ambettti.Elementi.Contains(qtaNum1)) ambettti.Elementi.Add(qtaNum1);
-                if (ambettti.Elementi.Count == 2) ambetti.Add(ambettti);
+                ambetto = new Numeri();
+                ambetto.Elementi.Add(numero2 + 1);
+                if (!ambetto.Elementi.Contains(numero1)) ambetto.Elementi.Add(numero1);
+                if (ambetto.Elementi.Count == 2) ambetti.Add(ambetto);
             }
             return ambetti;
         }
@@ -546,10 +546,10 @@ namespace LottoLibraryDL
             }
             else
             {
-                int minInt = (int)(numero / 10);
+                int decina = numero / 10;
                 // Stays in the same ten if adding 5 does not pass its ...9 limit. Otherwise it
                 // subtracts 5: for 16, 21 > 19, so the result is 11.
-                if ((numero + 5) <= ((minInt * 10) + 9))
+                if ((numero + 5) <= ((decina * 10) + 9))
                 {
                     diametraleDecina = numero + 5;
                 }

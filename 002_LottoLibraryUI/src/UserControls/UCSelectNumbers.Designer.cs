@@ -122,7 +122,7 @@ namespace LottoLibraryUI.UserControls
             label.TabIndex = 94 + number;
             label.Text = number.ToString();
             label.TextAlign = ContentAlignment.MiddleLeft;
-            label.Click += new EventHandler(label_1_Click);
+            label.Click += new EventHandler(labelNumero_Click);
         }
 
         private void InitializeComponent()

@@ -51,7 +51,7 @@ namespace LottoLibraryUI.UserControls
             UpdateForm();
         }
 
-        private void label_1_Click(object sender, EventArgs e)
+        private void labelNumero_Click(object sender, EventArgs e)
         {
             Label label = sender as Label;
             int nr = Convert.ToInt16(label.Text);
