@@ -42,10 +42,10 @@ namespace LottoLibraryDL {
         /// </summary>
         public void EsaminaUsciteAmbi(int startIdxEstr, int endIdxEstr, Callback callback) {
             _usciteAmbi.Clear();
-            for (int estratto1 = 1; estratto1 < 90; estratto1++) {
+            for (int estratto1 = 1; estratto1 < Consts.MAX_NUMERI; estratto1++) {
                 // estratto1 runs 1..89, so progress ends at exactly 100 (89*100/89).
-                callback("", estratto1 * 100 / 89);
-                for (int estratto2 = estratto1 + 1; estratto2 <= 90; estratto2++) {
+                callback("", estratto1 * 100 / (Consts.MAX_NUMERI - 1));
+                for (int estratto2 = estratto1 + 1; estratto2 <= Consts.MAX_NUMERI; estratto2++) {
                     int estrazioneInCorso = -1;
                     Numeri ambo = new Numeri(new List<int>() {estratto1, estratto2});
                     for (int idxEstr = startIdxEstr; idxEstr <= endIdxEstr; idxEstr++) {
@@ -82,8 +82,8 @@ namespace LottoLibraryDL {
         /// </summary>
         public void EsaminaUsciteEstratti(int startIdxEstr, int endIdxEstr, Callback callback) {
             _usciteEstratti.Clear();
-            for (int estratto1 = 1; estratto1 <= 90; estratto1++) {
-                callback("", estratto1 * 100 / 90);
+            for (int estratto1 = 1; estratto1 <= Consts.MAX_NUMERI; estratto1++) {
+                callback("", estratto1 * 100 / Consts.MAX_NUMERI);
                 // Starting from startIdxEstr makes the first appearance's distance equal to its
                 // offset from the start of the range.
                 int estrazioneInCorso = startIdxEstr;
@@ -312,7 +312,7 @@ namespace LottoLibraryDL {
         public Dictionary<int, int> CalcolaMigliorAbbinato(int startIdxEstr, int endIdxEstr, int estratto, List<Ruota> ruote) {
             Dictionary<int, int> miglioriAbbinati = new Dictionary<int, int>();
             Dictionary<int, int> result = new Dictionary<int, int>();
-            for (int n = 1; n <= 90; n++) miglioriAbbinati.Add(n, 0);
+            for (int n = 1; n <= Consts.MAX_NUMERI; n++) miglioriAbbinati.Add(n, 0);
 
             // Per tutte le estrazioni ed al variare di ruota
             for (int idxEstr = startIdxEstr; idxEstr <= endIdxEstr; idxEstr++) {

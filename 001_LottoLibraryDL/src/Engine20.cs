@@ -308,7 +308,7 @@ namespace LottoLibraryDL
                                 //--------------------------------
 
                                 //gestione delle statistiche di frequenze e ritardi sulla posizione del numero giocato
-                                for (int posizioneNumeroGiocato = 1; posizioneNumeroGiocato <= 5; posizioneNumeroGiocato++)
+                                for (int posizioneNumeroGiocato = 1; posizioneNumeroGiocato <= Consts.MAX_NUMERI_RUOTA; posizioneNumeroGiocato++)
                                 {
                                     // Assumes each wheel draw holds at least five numbers in drawn
                                     // order; position p reads element p-1.

@@ -59,7 +59,7 @@ namespace LottoLibraryDL {
 
         public StatisticaRuota() {
             // Positions are 1-based, from 1 to 5.
-            for (int p = 1; p <= 5; p++) {
+            for (int p = 1; p <= Consts.MAX_NUMERI_RUOTA; p++) {
                 statisticaPosizioni.Add(p, new StatisticaPosizione(p));
             }
         }
@@ -74,7 +74,7 @@ namespace LottoLibraryDL {
                 foreach (StatisticaNumeroRuota dato in statisticaNumeriRuota.Values) {
                     media += dato.ritAttuale;
                 }
-                return media / 90;
+                return media / Consts.MAX_NUMERI;
             }
         }
     }

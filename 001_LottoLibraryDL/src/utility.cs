@@ -290,7 +290,7 @@ namespace LottoLibraryDL
             }
 
             //ambi dal primo numero dell'ambo, differenti con i successivi da quantità 1
-            if (numero1 < 90)
+            if (numero1 < Consts.MAX_NUMERI)
             {
                 ambetto = new Numeri();
                 ambetto.Elementi.Add(numero1 + 1);
@@ -308,7 +308,7 @@ namespace LottoLibraryDL
             }
 
             //ambi dal secondo numero dell'ambo, differenti con i successivi da quantità 1
-            if (numero2 < 90)
+            if (numero2 < Consts.MAX_NUMERI)
             {
                 ambetto = new Numeri();
                 ambetto.Elementi.Add(numero2 + 1);

@@ -97,7 +97,7 @@ namespace LottoPedia
                 Numeri n = new Numeri();
 
                 // aggiungiamo il numero alle combinazioni
-                for (int i = 1; i <= 90; i++)
+                for (int i = 1; i <= Consts.MAX_NUMERI; i++)
                 {
                     // Each number from 1 to 90 goes in first as a one-number combination, so the
                     // list opens with 90 singles before any triple.
