@@ -314,8 +314,7 @@ namespace LottoLibraryDL
             //
             // Legge il numbero dei record
             //
-            string riga = "";
-            riga = file.ReadLine();
+            string riga = file.ReadLine();
             // Convert.ToInt16 overflows above 32767 records, and a header of 0 makes the
             // percentage division below throw on every line, so every line is skipped.
             // A header that is not a number closes the file before the exception goes on.

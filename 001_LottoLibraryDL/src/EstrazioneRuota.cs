@@ -77,12 +77,11 @@ namespace LottoLibraryDL
 
         public bool ContainsAll(Numeri numeriEstratti)
         {
-            bool ret = true;
             foreach (int num in numeriEstratti.Elementi)
             {
                 if (_numeri.Elementi.Contains(num) == false) { return false; }
             }
-            return ret;
+            return true;
         }
         
         /// <summary>
@@ -91,14 +90,13 @@ namespace LottoLibraryDL
         /// </summary>
         public bool ContainsAllGetPosizioni(Numeri numeriEstratti, out List<int> posizioni)
         {
-            bool ret = true;
             posizioni = new List<int>();
             foreach (int num in numeriEstratti.Elementi)
             {
                 if (_numeri.Elementi.Contains(num) == false) { return false; }
                 posizioni.Add(_numeri.GetPosizione(num));
             }
-            return ret;
+            return true;
         }
 
         /// <summary>
@@ -107,7 +105,6 @@ namespace LottoLibraryDL
         /// </summary>
         public bool ContainsAll(Numeri numeriEstratti, List<int> posizioni)
         {
-            bool ret = true;
             List<int> numEstrPosiz = new List<int>();
             //se posizioni è null rimuovo tutte le posizioni dai controlli
             if (posizioni == null) posizioni = new List<int>() { 1, 2, 3, 4, 5 };
@@ -118,7 +115,7 @@ namespace LottoLibraryDL
             {
                 if(numEstrPosiz.Contains(num) == false) { return false; }
             }
-            return ret;
+            return true;
         }
 
         /// <summary>
@@ -127,10 +124,9 @@ namespace LottoLibraryDL
         /// </summary>
         public int GetPosizione(int numero)
         {
-            int ret = 0;
             for (int i = 0; i < Consts.MAX_NUMERI_RUOTA; i++)
                 if (_numeri.Elementi[i] == numero) return i + 1;
-            return ret;
+            return 0;
         }
 
         public bool ContainsAtLeastOne(Numeri numeriEstratti)

@@ -361,8 +361,7 @@ namespace LottoLibraryDL
         public static int DifferenzaNovanta(int num1, int num2)
         {
             // Plain absolute difference with no wrap, despite the name: 10 and 80 give 70.
-            int differenza = System.Math.Abs(num1 - num2);
-            return differenza;
+            return System.Math.Abs(num1 - num2);
         }
         public static int DifferenzaNovantaCiclometrica(int num1, int num2)
         {
@@ -490,7 +489,7 @@ namespace LottoLibraryDL
                     {
                         // Doubled digits would reverse to themselves, so they map to the tens
                         // digit followed by 9.
-                        vertibile = Convert.ToInt16(sNum[0].ToString() + 9.ToString());
+                        vertibile = Convert.ToInt16(sNum[0].ToString() + "9");
                     }
                     break;
                 case 19:
@@ -576,9 +575,7 @@ namespace LottoLibraryDL
 
         public static int GetDistanza(int numero1, int numero2)
         {
-            int distanza = 0;
-            distanza = Math.Abs(numero1 - numero2);
-            return distanza;
+            return Math.Abs(numero1 - numero2);
         }
 
         /// <summary>
@@ -828,13 +825,12 @@ namespace LottoLibraryDL
         /// <returns></returns>
         public static SegnoZodiacale Segno(int indiceSegno)
         {
-            SegnoZodiacale segno = null;
             // Indices outside 0 to 11 return null instead of throwing a KeyNotFoundException.
             if (indiceSegno >= 0 && indiceSegno <= 11)
             {
                 return _segni[indiceSegno];
             }
-            return segno;
+            return null;
         }
 
     }

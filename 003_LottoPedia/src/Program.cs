@@ -89,8 +89,7 @@ namespace LottoPedia
 
             // Negative means the installed version is older, e.g. "1.0.3" against "1.1.0". Equal
             // or newer leaves the flag false.
-            int compare = v1.CompareTo(v2);
-            if (compare < 0)
+            if (v1.CompareTo(v2) < 0)
             {
                 Statiche.nuovaVersioneDisponibile = true;
                 // The dots of the available version become underscores here, e.g. "1.1.0" gives

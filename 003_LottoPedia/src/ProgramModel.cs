@@ -73,8 +73,6 @@ namespace LottoPedia
             statConf.giorniSettimana.Clear();
             statConf.ruoteCalcolo.Clear();
             statConf.indiciMensili.Clear();
-            statConf.giorniSettimana.Clear();
-            statConf.giorniSettimana.Clear();
 
             // svuotiamo le collection dei filtri in ingresso (filtri specifici)
             statConf.tipiCombinazione.Clear();

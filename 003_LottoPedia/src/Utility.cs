@@ -160,8 +160,6 @@ namespace LottoPedia
         /// </summary>
         public static byte[] GetPdf(string html, PDFPageOrientation pageOrientation)
         {
-            byte[] downloadBytes;
-
             PdfConverter pdfConverter = new PdfConverter();
             pdfConverter.LicenseKey = "YOUR_LICENSE_KEY";
             pdfConverter.PdfDocumentOptions.PdfPageSize = PdfPageSize.A4;
@@ -188,8 +186,7 @@ namespace LottoPedia
 
             pdfConverter.AvoidTextBreak = true;
 
-            downloadBytes = pdfConverter.GetPdfBytesFromHtmlString(html);
-            return downloadBytes;
+            return pdfConverter.GetPdfBytesFromHtmlString(html);
         }
 
         public static string GetGiorniSettimana(CheckedListBox listaGiorni)
