@@ -6,7 +6,7 @@ using System.Linq;
 namespace LottoLibraryDL
 {
     /// <summary>
-    /// Questa classe serve per caricare e salvare l"archivio delle estrazioni del gioco Lotto
+    /// Questa classe serve per caricare e salvare l'archivio delle estrazioni del gioco Lotto
     /// </summary>
     public class ArchivioEstrazioni
     {
@@ -16,7 +16,7 @@ namespace LottoLibraryDL
         private string _fileName;
 
         /// <summary>
-        /// La proprietà serve a stabilire se l"archivio è nuovo
+        /// La proprietà serve a stabilire se l'archivio è nuovo
         /// </summary>
         public bool Nuovo
         {
@@ -70,9 +70,9 @@ namespace LottoLibraryDL
         }
 
         /// <summary>
-        /// Restituisce l"estrazione dell"indice specificato
+        /// Restituisce l'estrazione dell'indice specificato
         /// </summary>
-        /// <param name="idxEstrazione">l"indice dell"estrazione di cui si vuol conoscere tutti gli estratti</param>
+        /// <param name="idxEstrazione">l'indice dell'estrazione di cui si vuol conoscere tutti gli estratti</param>
         /// <returns>ritorna un oggetto di tipo EstrazioneData</returns>
         public EstrazioneData Estrazione(int idxEstrazione)
         {
@@ -82,9 +82,9 @@ namespace LottoLibraryDL
         }
 
         /// <summary>
-        /// Restituisce l"indice di un"estrazione data la sua data di effettuazione
+        /// Restituisce l'indice di un'estrazione data la sua data di effettuazione
         /// </summary>
-        /// <param name="dataEstrazione">la data di effettuazione dell"estrazione</param>
+        /// <param name="dataEstrazione">la data di effettuazione dell'estrazione</param>
         /// <returns></returns>
         public int FindNearestIdx(DateTime dataEstrazione)
         {
@@ -101,7 +101,7 @@ namespace LottoLibraryDL
         }
 
         /// <summary>
-        /// Restituisce il numeros di estrazioni memorizzate nell"archivio delle estrazioni
+        /// Restituisce il numero di estrazioni memorizzate nell'archivio delle estrazioni
         /// </summary>
         public int NumeroEstrazioni
         {
@@ -112,10 +112,10 @@ namespace LottoLibraryDL
         }
 
         /// <summary>
-        /// Restituisce l"estrazione effettuata su una ruota specifica in una certa data
+        /// Restituisce l'estrazione effettuata su una ruota specifica in una certa data
         /// </summary>
-        /// <param name="idxEstrazione">l"indice dell"estrazione considerata</param>
-        /// <param name="idxRuota">l"indice della ruota considerata</param>
+        /// <param name="idxEstrazione">l'indice dell'estrazione considerata</param>
+        /// <param name="idxRuota">l'indice della ruota considerata</param>
         /// <returns></returns>
         public EstrazioneRuota GetEstrazioneDelSullaRuotaDi(int idxEstrazione, int idxRuota)
         {
@@ -145,9 +145,9 @@ namespace LottoLibraryDL
         }
 
         /// <summary>
-        /// Restituisce l"estrazione settimanale del lotto nella data specificata
+        /// Restituisce l'estrazione settimanale del lotto nella data specificata
         /// </summary>
-        /// <param name="idxEstrazione">indice dell"estrazione richiesta</param>
+        /// <param name="idxEstrazione">indice dell'estrazione richiesta</param>
         /// <returns></returns>
         public EstrazioneData GetEstrazioneDiIndice(int idxEstrazione)
         {
@@ -165,9 +165,9 @@ namespace LottoLibraryDL
         }
 
         /// <summary>
-        /// Restituisce l"estrazione settimanale del lotto nella data specificata
+        /// Restituisce l'estrazione settimanale del lotto nella data specificata
         /// </summary>
-        /// <param name="data">data dell"estrazione richiesta</param>
+        /// <param name="data">data dell'estrazione richiesta</param>
         /// <returns></returns>
         public EstrazioneData GetEstrazioneDel(System.DateTime data)
         {
@@ -181,7 +181,7 @@ namespace LottoLibraryDL
         }
 
         /// <summary>
-        /// Metodo delegato per tener traccia del caricamento dell"archivio delle estrazioni
+        /// Metodo delegato per tener traccia del caricamento dell'archivio delle estrazioni
         /// </summary>
         /// <param name="message"></param>
         public delegate void Loader(string message, int percentuale);
