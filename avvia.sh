@@ -9,7 +9,7 @@ dotnet build LottoPedia.sln -nologo -v q
 dati="${XDG_DATA_HOME:-$HOME/.local/share}/LottoPedia"
 mkdir -p "$dati"
 for file in archivio_lotto.txt config.xml; do
-    [ -e "$dati/$file" ] || cp "003_LottoPedia/$file" "$dati/$file"
+    [ -e "$dati/$file" ] || cp "LottoPedia/$file" "$dati/$file"
 done
 
 mono stubs/ServiziWeb/bin/Debug/net48/ServiziWeb.exe &
@@ -20,4 +20,4 @@ for i in $(seq 50); do
     sleep 0.2
 done
 
-MONO_IOMAP=all mono 003_LottoPedia/bin/Debug/net48/LottoPedia.exe
+MONO_IOMAP=all mono LottoPedia/bin/Debug/net48/LottoPedia.exe
